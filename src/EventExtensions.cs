@@ -1,11 +1,3 @@
-using System.Linq.Expressions;
-using Microsoft.FSharp.Quotations;
-using Microsoft.FSharp.Reflection;
-using Microsoft.FSharp.Control;
-using Microsoft.FSharp.Collections;
-using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Linq;
-
 namespace ViewModule.FSharp {
   [Microsoft.FSharp.Core.AutoOpenAttribute()]
   [Microsoft.FSharp.Core.CompilationMappingAttribute(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
@@ -20,7 +12,7 @@ namespace ViewModule.FSharp {
     public static void lr(ViewModule.IDependencyTracker x, Microsoft.FSharp.Quotations.FSharpExpr prop, Microsoft.FSharp.Collections.FSharpList<Microsoft.FSharp.Quotations.FSharpExpr> dependencies) {
       // x must be a DependencyTracker at runtime or unboxing throws; names keep the order of
       // dependencies.
-      Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<ViewModule.DependencyTracker>(x).AddPropertyDependenciesI(Utilities.getPropertyNameFromExpression(prop), Microsoft.FSharp.Collections.ListModule.Map((new DependencyNameSelector()), dependencies));
+      Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<ViewModule.DependencyTracker>(x).AddPropertyDependenciesI(Utilities.getPropertyNameFromExpression(prop), Microsoft.FSharp.Collections.ListModule.Map(new DependencyNameSelector(), dependencies));
     }
 
     [Microsoft.FSharp.Core.CompilationArgumentCountsAttribute(new int[] {
@@ -30,7 +22,7 @@ namespace ViewModule.FSharp {
       // Any other IViewModelPropertyFactory implementation throws here.
       ViewModule.ViewModelPropertyFactory factory = Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<ViewModule.ViewModelPropertyFactory>(x);
       string propertyName = Utilities.getPropertyNameFromExpression(prop);
-      return (ViewModule.INotifyingValue<a>)(new ViewModule.NotifyingValueFuncs<a>(propertyName, factory.propChanged, getter, setter));
+      return new ViewModule.NotifyingValueFuncs<a>(propertyName, factory.propChanged, getter, setter);
     }
   }
 }
